@@ -6,12 +6,12 @@ using Xunit;
 public class ModSingleDataTests
 {
 	/// <summary>
-	/// Asserts that the strength field holds two-digit values and that each machine id has one.
+	/// Asserts that the strength field holds two-digit values, exactly one for each machine id.
 	/// </summary>
 	static void AssertEveryIdHasStrength(string[,,] table, int g, int r)
 	{
 		Assert.Matches("^([0-9]{2})+$", table[g, r, 5]);
-		Assert.True(table[g, r, 5].Length >= 2 * table[g, r, 6].Split(',').Length, table[g, r, 0]);
+		Assert.True(table[g, r, 5].Length == 2 * table[g, r, 6].Split(',').Length, table[g, r, 0]);
 	}
 
 	[Fact]
